@@ -174,6 +174,7 @@ namespace GallaVio.Library
 			this.toolTip.SetToolTip(this.linkHome, "Visit the GallaVio web site");
 			this.linkHome.UseMnemonic = false;
 			this.linkHome.VisitedLinkColor = System.Drawing.Color.LightGray;
+			this.linkHome.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkHome_LinkClicked);
 			// 
 			// cmdOK
 			// 
@@ -364,6 +365,11 @@ namespace GallaVio.Library
 		}
 
 		private void picBanner_Click(object sender, System.EventArgs e)
+		{
+			StartBrowser(URL_GallaVio_Home);
+		}
+
+		private void linkHome_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			StartBrowser(URL_GallaVio_Home);
 		}
