@@ -1,8 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Threading;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
