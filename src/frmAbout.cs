@@ -11,7 +11,7 @@ namespace GallaVio.Library
 	{
 		private System.Windows.Forms.Button cmdOK;
 		private System.Windows.Forms.PictureBox picBanner;
-		private System.Windows.Forms.PictureBox pictureBox1;
+		private System.Windows.Forms.PictureBox picLinkBar;
 		private System.Windows.Forms.LinkLabel linkHome;
 		private System.Windows.Forms.LinkLabel linkDoc;
 		private System.Windows.Forms.LinkLabel linkSupport;
@@ -72,7 +72,7 @@ namespace GallaVio.Library
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmAbout));
 			this.linkDoc = new System.Windows.Forms.LinkLabel();
 			this.lblCopyright = new System.Windows.Forms.Label();
-			this.pictureBox1 = new System.Windows.Forms.PictureBox();
+			this.picLinkBar = new System.Windows.Forms.PictureBox();
 			this.lblSep2 = new System.Windows.Forms.Label();
 			this.lblSep1 = new System.Windows.Forms.Label();
 			this.linkHome = new System.Windows.Forms.LinkLabel();
@@ -120,14 +120,14 @@ namespace GallaVio.Library
 			this.lblCopyright.TabIndex = 3;
 			this.lblCopyright.Text = "Copyright © 2001, John Smith, GallaVio Solutions (All Rights Reserved)";
 			// 
-			// pictureBox1
+			// picLinkBar
 			// 
-			this.pictureBox1.Image = ((System.Drawing.Bitmap)(resources.GetObject("pictureBox1.Image")));
-			this.pictureBox1.Location = new System.Drawing.Point(0, 56);
-			this.pictureBox1.Name = "pictureBox1";
-			this.pictureBox1.Size = new System.Drawing.Size(554, 24);
-			this.pictureBox1.TabIndex = 4;
-			this.pictureBox1.TabStop = false;
+			this.picLinkBar.Image = ((System.Drawing.Bitmap)(resources.GetObject("picLinkBar.Image")));
+			this.picLinkBar.Location = new System.Drawing.Point(0, 56);
+			this.picLinkBar.Name = "picLinkBar";
+			this.picLinkBar.Size = new System.Drawing.Size(554, 24);
+			this.picLinkBar.TabIndex = 4;
+			this.picLinkBar.TabStop = false;
 			// 
 			// lblSep2
 			// 
@@ -289,7 +289,7 @@ namespace GallaVio.Library
 																		  this.linkDoc,
 																		  this.linkHome,
 																		  this.lblCopyright,
-																		  this.pictureBox1,
+																		  this.picLinkBar,
 																		  this.picBanner,
 																		  this.cmdOK});
 			this.Font = new System.Drawing.Font("Trebuchet MS", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
