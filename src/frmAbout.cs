@@ -310,8 +310,7 @@ namespace GallaVio.Library
 		private string GetPath() 
 		{
 			// This is the library that holds this form, not the host application.
-			Assembly thisAssembly = Assembly.GetExecutingAssembly();
-			return thisAssembly.Location;
+			return Assembly.GetExecutingAssembly().Location;
 		}
 
 		private string GetTitle() 
@@ -324,8 +323,7 @@ namespace GallaVio.Library
 			{
 				if (titleAttrType == attribute.GetType()) 
 				{
-					AssemblyTitleAttribute titleAttr = (AssemblyTitleAttribute)attribute;
-					return titleAttr.Title;
+					return ((AssemblyTitleAttribute)attribute).Title;
 				}
 			}
 			return thisAssembly.GetName().Name;
@@ -339,8 +337,7 @@ namespace GallaVio.Library
 			{
 				if (copyrightAttrType == attribute.GetType()) 
 				{
-					AssemblyCopyrightAttribute copyrightAttr = (AssemblyCopyrightAttribute)attribute;
-					return copyrightAttr.Copyright;
+					return ((AssemblyCopyrightAttribute)attribute).Copyright;
 				}
 			}
 			return "Copyright © 2001, John Smith, GallaVio Solutions (All Rights Reserved)";
@@ -354,9 +351,8 @@ namespace GallaVio.Library
 
 		private void StartBrowser(string url)
 		{
-		  ProcessStartInfo psi = new ProcessStartInfo(url);
 		  // The URL is passed to the shell, which opens it in the default browser.
-		  Process.Start(psi);
+		  Process.Start(url);
 		}
 
 		private void cmdOK_Click(object sender, System.EventArgs e)
